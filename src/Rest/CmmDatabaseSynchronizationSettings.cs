@@ -13,6 +13,7 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.Rest
 	using PiWeb.Api.DataService.Rest;
 	using Synchronization;
     using Synchronization.Rest;
+    using DataService.Rest;
     using DatabaseSynchronizationConnectionSettings = Synchronization.Rest.DatabaseSynchronizationConnectionSettingsRest;
     #endregion
 

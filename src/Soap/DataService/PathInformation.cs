@@ -1,0 +1,6 @@
+namespace Zenlelio.WELVIREL.Cmm.CmmService.Soap.DataService.Soap
+{
+	public class PathInformation
+	{
+	}
+}

@@ -1,0 +1,34 @@
+// Stand-in replacement for an outside library: the common data types of the REST interfaces.
+using System;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+
+namespace Zenlelio.WELVIREL.PiWeb.Api.Common.Data
+{
+    public class Error
+    {
+        public Error(string message)
+        {
+            Message = message;
+        }
+
+        public string Message { get; }
+    }
+
+    /// <summary>
+    /// The interface versions a service supports.
+    /// </summary>
+    public class InterfaceVersionRange
+    {
+        [JsonProperty(ItemConverterType = typeof(VersionConverter))]
+        public Version[] SupportedVersions { get; set; }
+    }
+}
+
+namespace Zenlelio.WELVIREL.PiWeb.Api.Common.Ai.Client
+{
+    // The client library names this namespace in using directives and takes nothing from it.
+    internal static class NamespaceMarker
+    {
+    }
+}
