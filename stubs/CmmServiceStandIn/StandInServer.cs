@@ -17,7 +17,7 @@ using Zenlelio.WELVIREL.PiWeb.Api.Common.Data;
 
 namespace Zenlelio.WELVIREL.Cmm.CmmService.StandIn
 {
-    public static class StandInServer
+    public static partial class StandInServer
     {
         private static readonly Version[] SupportedVersions = { new Version(1, 0, 0), new Version(2, 0, 0) };
 
@@ -98,6 +98,8 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.StandIn
             api.MapPost("Designers", async (HttpRequest request) => Json(Open(designers, "Designers", await Read<OpenDesignerCriteria>(request))));
             foreach (var editor in new[] { "Measurements/Editor", "Characteristics/Editor" })
                 api.MapPost(editor, () => Json(Open(dialogs, editor, null)));
+            MapMeasurements(api, dialogs);
+            MapConfiguration(api);
 
             return app;
         }
@@ -165,7 +167,12 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.StandIn
 
         private static IResult Json(object value)
         {
-            return Results.Content(JsonConvert.SerializeObject(value, RestClient.SerializerSettings), "application/json");
+            return Results.Content(Serialize(value), "application/json");
+        }
+
+        private static string Serialize(object value)
+        {
+            return JsonConvert.SerializeObject(value, RestClient.SerializerSettings);
         }
     }
 }
