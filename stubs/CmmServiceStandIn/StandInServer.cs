@@ -41,8 +41,7 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.StandIn
             {
                 FileName = FileName(report),
                 DisplayName = Path.GetFileNameWithoutExtension(FileName(report)),
-                Description = report,
-                PageCount = 1
+                Description = report
             }));
             api.MapGet("ReportThumbnails/Preview", (string report) => Placeholder($"preview thumbnail of {report}"));
             api.MapGet("ReportThumbnails/Master", (string report) => Placeholder($"master page thumbnail of {report}"));
