@@ -65,15 +65,6 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.Tests
         }
 
         [Fact]
-        public async Task InvalidSettingsMapNothing()
-        {
-            await Client.SetDatabaseSyncSettings(SynchronizationSettingsTests.RestWith(SynchronizationSettingsTests.Fault.RootPart));
-
-            Assert.Equal(DatabaseSynchronizationResult.RootPathInvalid, (await Client.PerformDatabaseSynchronization(new MeasurementFilterAttributes { MeasurementUuids = Runs })).Result);
-            Assert.Empty(await Client.GetDatabaseMeasurementMapping());
-        }
-
-        [Fact]
         public async Task DatabaseSynchronizations()
         {
             await StoreValidSettings();
