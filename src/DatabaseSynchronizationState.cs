@@ -22,7 +22,7 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService
 		[DataMember(Name = "part")]
 		public Guid DestinationPartUuid { get; set; }
 
-		[DataMember(Name = "part")]
+		[DataMember(Name = "measurementUuidMapping")]
 		public Dictionary<Guid /*sourceId>*/, Guid /*destinationId>*/> MeasurementUuidMapping { get; private set; }
 
 		public DatabaseSynchronizationState()

@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading.Tasks;
+using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 using Zenlelio.WELVIREL.Cmm.CmmService.Rest;
 using Zenlelio.WELVIREL.PiWeb.Api.Common.Client;
@@ -121,6 +123,7 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.Tests
 
             Assert.Equal("Pdf of cmm-reports/Gear.ptx, pages 1,2-4", Encoding.UTF8.GetString(pdf));
             Assert.Equal("Xps of cmm-reports/Shaft.ptx, pages all", Encoding.UTF8.GetString(xps));
+            Assert.Empty(Services.GetRequiredService<ConcurrentDictionary<string, byte[]>>());
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using Xunit;
 using Zenlelio.WELVIREL.Cmm.CmmService.Soap;
@@ -17,6 +18,40 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.Tests
         private static T Deserialize<T>(string xml)
         {
             return (T)new XmlSerializer(typeof(T)).Deserialize(new StringReader(xml));
+        }
+
+        private static T RoundTripContract<T>(T value)
+        {
+            var stream = new MemoryStream();
+            var serializer = new DataContractSerializer(typeof(T));
+            serializer.WriteObject(stream, value);
+            stream.Position = 0;
+            return (T)serializer.ReadObject(stream);
+        }
+
+        [Fact]
+        public void DataContractSerializer_CarriesHandleAndLists()
+        {
+            var criteria = new UpdatePiWebHandleCriteria
+            {
+                ReportUri = "cmm-reports/Gear.ptx",
+                PiWebHandle = "monitor-1",
+                DataBinding = new DataBinding
+                {
+                    Type = MultiCharacteristicType.SelectedOnly,
+                    Paths = new PathsList { new Soap.DataService.Soap.PathInformation() },
+                    Filter = new CharacteristicFilter { AttributeConditions = new AttributeConditions { new AttributeCondition { Key = 2, Value = "Bore" } } }
+                }
+            };
+
+            var read = RoundTripContract(criteria);
+            var information = RoundTripContract(new ReportInformation { PageDescriptions = new PageDescriptions { new PageDescription { Description = "Overview" } }, ThumbnailUris = new ThumbnailUris { "page/1" } });
+
+            Assert.Equal("monitor-1", read.PiWebHandle);
+            Assert.Single(read.DataBinding.Paths);
+            Assert.Equal("Bore", Assert.Single(read.DataBinding.Filter.AttributeConditions).Value);
+            Assert.Equal("Overview", Assert.Single(information.PageDescriptions).Description);
+            Assert.Equal("page/1", Assert.Single(information.ThumbnailUris));
         }
 
         [Fact]

@@ -19,6 +19,8 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.Tests
 
         protected RestCmmClient Client { get; private set; }
 
+        protected IServiceProvider Services => _Server.Services;
+
         public async Task InitializeAsync()
         {
             _Server = StandInServer.Create(new[] { "--urls", "http://127.0.0.1:0", "--Logging:LogLevel:Default=Warning" });

@@ -214,8 +214,9 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.Rest
         }
 
         /// <summary>
-        /// Export is a two-step exchange. The POST returns a handle, and a second GET downloads the
-        /// finished document. If the first step fails, no download is attempted.
+        /// Export is a three-step exchange. The POST returns a handle, a GET downloads the finished
+        /// document, and a DELETE then removes it from the server, whether or not the download
+        /// succeeded. If the first step fails, no download is attempted.
         /// </summary>
         private async Task<byte[]> CreateAsync(ExportFormat format, ReportExportCriteria criteria, CancellationToken cancellationToken)
         {
@@ -224,7 +225,14 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.Rest
             string handle = await StartCreation(format, criteria, cancellationToken).ConfigureAwait(false);
 
             // Then: Fetch the created document:
-            return await FetchCreatedPdf(format, handle, cancellationToken).ConfigureAwait(false);
+            try
+            {
+                return await FetchCreatedPdf(format, handle, cancellationToken).ConfigureAwait(false);
+            }
+            finally
+            {
+                await DeleteCreatedPdf(format, handle, cancellationToken).ConfigureAwait(false);
+            }
         }
 
         /// <summary>
@@ -423,9 +431,7 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.Rest
         /// </summary>
         public Task<ushort> GetGeneratedKey(string name, CancellationToken cancellationToken = default(CancellationToken))
         {
-            // The name is concatenated into the query string without encoding, so characters such
-            // as "&", "#" or spaces alter the request.
-            return _RestClient.Request<ushort>(RequestBuilder.CreateGet("configurationKey?name=" + name), cancellationToken);
+            return _RestClient.Request<ushort>(RequestBuilder.CreateGet("configurationKey", ParameterDefinition.Create("name", name)), cancellationToken);
         }
 
         /// <summary>
@@ -497,8 +503,7 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.Rest
 
         public Task<Unitcriteria> GetSetting(string key, CancellationToken cancellationToken = default(CancellationToken))
         {
-            // As with GetGeneratedKey, the key is appended to the query without encoding.
-            return _RestClient.Request<Unitcriteria>(RequestBuilder.CreateGet("Settings?key=" + key), cancellationToken);
+            return _RestClient.Request<Unitcriteria>(RequestBuilder.CreateGet("Settings", ParameterDefinition.Create("key", key)), cancellationToken);
         }
 
         #endregion

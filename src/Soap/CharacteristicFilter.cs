@@ -48,7 +48,7 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.Soap
 	/// namespace.
 	/// </summary>
 	[XmlType(Namespace = "http://cmm-service.example/CmmService")]
-	[DataContract(Namespace = "http://cmm-service.example/CmmService")]
+	[CollectionDataContract(Namespace = "http://cmm-service.example/CmmService", ItemName = "attributeCondition")]
 	public class AttributeConditions : List<AttributeCondition>
 	{
 		public AttributeConditions() { }

@@ -41,7 +41,7 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.Soap
 	}
 
 	[XmlType(Namespace = "http://cmm-service.example/CmmService")]
-	[DataContract(Namespace = "http://cmm-service.example/CmmService")]
+	[CollectionDataContract(Namespace = "http://cmm-service.example/CmmService", ItemName = "path")]
 	public class PathsList : List<DataService.Soap.PathInformation>
 	{
 		public PathsList() { }

@@ -11,7 +11,7 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.Soap
 	/// <summary>
 	/// Class, to describe a set of license options
 	/// </summary>
-	[DataContract(Namespace = "http://www.vendor.example/CmmService")]
+	[CollectionDataContract(Namespace = "http://www.vendor.example/CmmService", ItemName = "option")]
 	[XmlType(Namespace = "http://www.vendor.example/CmmService")]
 	public class LicenseOptions : HashSet<string>
 	{

@@ -40,7 +40,7 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.Soap
 	}
 
 	[XmlType(Namespace = "http://cmm-service.example/CmmService")]
-	[DataContract(Namespace = "http://cmm-service.example/CmmService")]
+	[CollectionDataContract(Namespace = "http://cmm-service.example/CmmService", ItemName = "attributeCondition")]
 	public class MeasurementCriteriaAttributeConditions : System.Collections.Generic.List<AttributeCondition>
 	{
 		public MeasurementCriteriaAttributeConditions() { }
@@ -51,7 +51,7 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.Soap
 	/// A named list type for Guids, sent in the service namespace.
 	/// </summary>
 	[XmlType(Namespace = "http://cmm-service.example/CmmService")]
-	[DataContract(Namespace = "http://cmm-service.example/CmmService")]
+	[CollectionDataContract(Namespace = "http://cmm-service.example/CmmService", ItemName = "measurementUuid")]
 	public class GuidList : System.Collections.Generic.List<Guid>
 	{
 		public GuidList() { }

@@ -25,7 +25,7 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.Soap
 	/// A named list type for parent part paths, sent in the service namespace.
 	/// </summary>
 	[XmlType(Namespace = "http://cmm-service.example/CmmService")]
-	[DataContract(Namespace = "http://cmm-service.example/CmmService")]
+	[CollectionDataContract(Namespace = "http://cmm-service.example/CmmService", ItemName = "parentPartPath")]
 	public class PathInformationList : System.Collections.Generic.List<DataService.Soap.PathInformation>
 	{
 		public PathInformationList() { }

@@ -11,7 +11,7 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.Soap
 	/// <summary>
 	/// Class to store a list of report properties.
 	/// </summary>
-	[DataContract(Namespace = "http://www.vendor.example/CmmService")]
+	[CollectionDataContract(Namespace = "http://www.vendor.example/CmmService", ItemName = "property")]
 	[XmlType(Namespace = "http://www.vendor.example/CmmService")]
 	public class Properties : List<Property>
 	{

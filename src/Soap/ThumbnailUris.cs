@@ -11,7 +11,7 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.Soap
 	/// <summary>
 	/// Class to store a list of URIs
 	/// </summary>
-	[DataContract(Namespace = "http://www.vendor.example/CmmService")]
+	[CollectionDataContract(Namespace = "http://www.vendor.example/CmmService", ItemName = "uri")]
 	[XmlType(Namespace = "http://www.vendor.example/CmmService")]
 	public class ThumbnailUris : List<string>
 	{

@@ -15,6 +15,7 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.Soap
         /// </summary>
         [XmlElement("piWebHandle")]
         [IsRequired]
+        [DataMember(Name = "piWebHandle", IsRequired = true)]
         public string PiWebHandle { get; set; }
     }
 }

@@ -10,6 +10,7 @@ using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Routing;
+using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json;
 using Zenlelio.WELVIREL.Cmm.CmmService.Rest;
 using Zenlelio.WELVIREL.PiWeb.Api.Common.Client;
@@ -23,10 +24,13 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.StandIn
 
         public static WebApplication Create(string[] args)
         {
-            var app = WebApplication.CreateBuilder(args).Build();
+            var builder = WebApplication.CreateBuilder(args);
+            // Created documents wait here until the client deletes them; tests read them through the services.
+            builder.Services.AddSingleton(new ConcurrentDictionary<string, byte[]>());
+            var app = builder.Build();
             var api = app.MapGroup("/CmmServiceRest");
             var settings = new ConcurrentDictionary<string, Unitcriteria>();
-            var documents = new ConcurrentDictionary<string, byte[]>();
+            var documents = app.Services.GetRequiredService<ConcurrentDictionary<string, byte[]>>();
             var exports = new ConcurrentDictionary<string, ReportExportToFileCriteriaList>();
 
             api.MapGet("/", () => Json(new InterfaceVersionRange { SupportedVersions = SupportedVersions }));
@@ -60,6 +64,8 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.StandIn
                 });
                 api.MapGet($"{format}/{{handle}}/Data", (string handle) =>
                     documents.TryGetValue(handle, out var document) ? Results.Bytes(document) : Results.NotFound($"No {format} document {handle}"));
+                api.MapDelete($"{format}/{{handle}}/Data", (string handle) =>
+                    documents.TryRemove(handle, out _) ? Results.Ok() : Results.NotFound($"No {format} document {handle}"));
             }
 
             api.MapPost("ExportToFile", async (HttpRequest request) =>
