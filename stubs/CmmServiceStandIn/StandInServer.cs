@@ -26,11 +26,11 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.StandIn
         {
             var builder = WebApplication.CreateBuilder(args);
             // Created documents wait here until the client deletes them; tests read them through the services.
-            builder.Services.AddSingleton(new ConcurrentDictionary<string, byte[]>());
+            var documents = new ConcurrentDictionary<string, byte[]>();
+            builder.Services.AddSingleton(documents);
             var app = builder.Build();
             var api = app.MapGroup("/CmmServiceRest");
             var settings = new ConcurrentDictionary<string, Unitcriteria>();
-            var documents = app.Services.GetRequiredService<ConcurrentDictionary<string, byte[]>>();
             var exports = new ConcurrentDictionary<string, ReportExportToFileCriteriaList>();
 
             api.MapGet("/", () => Json(new InterfaceVersionRange { SupportedVersions = SupportedVersions }));
