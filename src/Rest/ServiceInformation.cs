@@ -1,5 +1,3 @@
-using Zenlelio.WELVIREL.PiWeb.Api.Common.Ai.Client;
-
 namespace Zenlelio.WELVIREL.Cmm.CmmService.Rest
 {
     /// <summary>

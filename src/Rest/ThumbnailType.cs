@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using Zenlelio.WELVIREL.PiWeb.Api.Common.Ai.Client;
 
 namespace Zenlelio.WELVIREL.Cmm.CmmService.Rest
 {

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using Zenlelio.WELVIREL.PiWeb.Api.Common.Ai.Client;
 
 namespace Zenlelio.WELVIREL.Cmm.CmmService.Rest
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using Zenlelio.WELVIREL.PiWeb.Api.Common.Data;
 using Zenlelio.WELVIREL.PiWeb.Api.DataService.Rest;
 using Zenlelio.WELVIREL.Synchronization.Soap;
-using Zenlelio.WELVIREL.PiWeb.Api.DataService.Soap;
 #pragma warning disable 1591
 
 namespace Zenlelio.WELVIREL.Cmm.CmmService.Soap

@@ -24,11 +24,3 @@ namespace Zenlelio.WELVIREL.PiWeb.Api.Common.Data
         public Version[] SupportedVersions { get; set; }
     }
 }
-
-namespace Zenlelio.WELVIREL.PiWeb.Api.Common.Ai.Client
-{
-    // The client library names this namespace in using directives and takes nothing from it.
-    internal static class NamespaceMarker
-    {
-    }
-}

@@ -82,11 +82,3 @@ namespace Zenlelio.WELVIREL.PiWeb.Api.DataService.Rest
         }
     }
 }
-
-namespace Zenlelio.WELVIREL.PiWeb.Api.DataService.Soap
-{
-    // The client library names this namespace in a using directive and takes nothing from it.
-    internal static class NamespaceMarker
-    {
-    }
-}
