@@ -227,11 +227,11 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.Rest
             // Then: Fetch the created document:
             try
             {
-                return await FetchCreatedPdf(format, handle, cancellationToken).ConfigureAwait(false);
+                return await FetchCreatedDocument(format, handle, cancellationToken).ConfigureAwait(false);
             }
             finally
             {
-                await DeleteCreatedPdf(format, handle, cancellationToken).ConfigureAwait(false);
+                await DeleteCreatedDocument(format, handle, cancellationToken).ConfigureAwait(false);
             }
         }
 
@@ -239,23 +239,22 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.Rest
         /// The enum name becomes the path segment, so ExportFormat.Pdf posts to "Pdf" and
         /// ExportFormat.Xps posts to "Xps". Renaming an enum member changes the route.
         /// </summary>
-        private Task<string> StartCreation(ExportFormat method, ReportExportCriteria criteria, CancellationToken cancellationToken)
+        private Task<string> StartCreation(ExportFormat format, ReportExportCriteria criteria, CancellationToken cancellationToken)
         {
-            return _RestClient.Request<string>(RequestBuilder.CreatePost($"{method}", Payload.Create(criteria)), cancellationToken);
+            return _RestClient.Request<string>(RequestBuilder.CreatePost($"{format}", Payload.Create(criteria)), cancellationToken);
         }
 
         /// <summary>
-        /// This serves both PDF and XPS, despite its name, since the format is taken from the
-        /// method argument.
+        /// This serves both PDF and XPS, since the format is taken from the format argument.
         /// </summary>
-        private Task<byte[]> FetchCreatedPdf(ExportFormat method, string handle, CancellationToken cancellationToken)
+        private Task<byte[]> FetchCreatedDocument(ExportFormat format, string handle, CancellationToken cancellationToken)
         {
-            return _RestClient.RequestBytes(RequestBuilder.CreateGet($"{method}/{handle}/Data"), cancellationToken);
+            return _RestClient.RequestBytes(RequestBuilder.CreateGet($"{format}/{handle}/Data"), cancellationToken);
         }
 
-        private Task DeleteCreatedPdf(ExportFormat method, string handle, CancellationToken cancellationToken)
+        private Task DeleteCreatedDocument(ExportFormat format, string handle, CancellationToken cancellationToken)
         {
-            return _RestClient.Request(RequestBuilder.CreateDelete($"{method}/{handle}/Data"), cancellationToken);
+            return _RestClient.Request(RequestBuilder.CreateDelete($"{format}/{handle}/Data"), cancellationToken);
         }
 
         /// <summary>
