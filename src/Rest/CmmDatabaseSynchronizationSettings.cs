@@ -1,8 +1,5 @@
 namespace Zenlelio.WELVIREL.Cmm.CmmService.Rest
 {
-	/// <summary>
-	/// Class containing all necessary information for a database synchronization
-	/// </summary>
 	#region USING DIRECTIVES
 
 	using Newtonsoft.Json;
@@ -17,6 +14,9 @@ namespace Zenlelio.WELVIREL.Cmm.CmmService.Rest
     using DatabaseSynchronizationConnectionSettings = Synchronization.Rest.DatabaseSynchronizationConnectionSettingsRest;
     #endregion
 
+	/// <summary>
+	/// Class containing all necessary information for a database synchronization
+	/// </summary>
     [Serializable]
 	public class CmmDatabaseSynchronizationSettings : DatabaseSynchronizationSettingsRest
 	{
